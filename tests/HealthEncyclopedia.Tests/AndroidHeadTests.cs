@@ -192,7 +192,7 @@ namespace HealthEncyclopedia.Tests
         }
 
         [Fact]
-        public void PickedPictureIsShownAndACancelledPickShowsNone()
+        public async System.Threading.Tasks.Task PickedPictureIsShownAndACancelledPickShowsNone()
         {
             var path = Path.GetTempFileName();
             File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
@@ -206,7 +206,7 @@ namespace HealthEncyclopedia.Tests
             Assert.Equal(Intent.ActionGetContent, chooser.Target.Action);
             activity.DeliverResult(Result.Ok, new Intent { Data = Android.Net.Uri.Parse(new Uri(path).AbsoluteUri) });
 
-            using (var picture = ((StreamImageSource)image.Source).Stream(CancellationToken.None).Result)
+            using (var picture = await ((StreamImageSource)image.Source).Stream(CancellationToken.None))
             {
                 var bytes = new MemoryStream();
                 picture.CopyTo(bytes);
