@@ -22,7 +22,7 @@ namespace Android.Content
     public class Intent
     {
         public const string ActionGetContent = "android.intent.action.GET_CONTENT";
-        public const string ActionChooser = "android.intent.action.CHOOSER";
+        const string ActionChooser = "android.intent.action.CHOOSER";
 
         public string Type { get; private set; }
         public string Action { get; private set; }
