@@ -58,6 +58,11 @@ namespace HealthEncyclopedia.Tests
             var profile = JsonConvert.DeserializeObject<ProfileUserModel>(@"{ ""ProfilePictureExtension"": "".png"", ""ProfilePicture"": ""AQI="" }");
             Assert.Null(profile.ProfilePictureExtension);
             Assert.Equal(new byte[] { 1, 2 }, profile.ProfilePicture);
+
+            // An error reply carries no links, and the pairs computed from them stay out.
+            var error = JObject.Parse(JsonConvert.SerializeObject(new SymptomContentModel { ErrorMessage = "not found" }));
+            Assert.Equal("not found", (string)error["ErrorMessage"]);
+            Assert.Null(error["TextAndIds"]);
         }
 
         [Fact]

@@ -27,6 +27,7 @@ namespace SharedModel.Response
         /// Pairs ids and texts by position; extra entries in the longer list are dropped, and a
         /// null list throws.
         /// </summary>
+        [JsonIgnore]
         public List<TextAndId> TextAndIds
         {
             get
