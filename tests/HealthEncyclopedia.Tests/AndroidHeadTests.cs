@@ -85,7 +85,7 @@ namespace HealthEncyclopedia.Tests
                 (0, 0, GradientDrawable.Orientation.BottomTop),
             };
             foreach (var (x, y, orientation) in expected)
-                Assert.Equal(orientation, new Point(2, 2).ToAndgle(new Point(2 + x, 2 + y)).ToGradientOrientation());
+                Assert.Equal(orientation, new Point(2, 2).ToAngle(new Point(2 + x, 2 + y)).ToGradientOrientation());
         }
 
         [Fact]

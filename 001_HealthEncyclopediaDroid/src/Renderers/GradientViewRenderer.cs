@@ -40,7 +40,7 @@ namespace HealthEncyclopedia.Droid.Renderers
             var gd = new GradientDrawable();
             gd.SetColors(new int[] { Element.StartColor.ToAndroid(), Element.EndColor.ToAndroid() });
 
-            gd.SetOrientation(Element.StartPoint.ToAndgle(Element.EndPoint).ToGradientOrientation());
+            gd.SetOrientation(Element.StartPoint.ToAngle(Element.EndPoint).ToGradientOrientation());
 
             this.SetCompatBackgroundDrawable(gd);
         }
@@ -70,29 +70,29 @@ namespace HealthEncyclopedia.Droid.Renderers
         /// Example: (0,0) to (1,1) gives atan(1) = 45, then 90 - 45 = 45; dy &gt; 0 adds 90 for
         /// 135, which maps to TlBr.
         /// </summary>
-        public static double ToAndgle(this Point startPoint, Point endPoint)
+        public static double ToAngle(this Point startPoint, Point endPoint)
         {
             var x1 = startPoint.X;
             var y1 = startPoint.Y;
             var x2 = endPoint.X;
             var y2 = endPoint.Y;
 
-            var differentX = x2 - x1;
-            var differentY = y2 - y1;
+            var differenceX = x2 - x1;
+            var differenceY = y2 - y1;
 
             // A vertical line cannot go through Atan. Identical points also land here and give 0
             // (BottomTop).
-            if (differentX == 0) return differentY <= 0 ? 0 : 180;
+            if (differenceX == 0) return differenceY <= 0 ? 0 : 180;
 
-            var arctgValue = differentY / differentX;
+            var arctgValue = differenceY / differenceX;
             var arctg = Math.Atan(arctgValue);
 
-            var granes = arctg * 180 / Math.PI;
-            var temp = Math.Abs(granes);
+            var degrees = arctg * 180 / Math.PI;
+            var temp = Math.Abs(degrees);
             temp = 90 - temp;
 
-            if (differentY > 0) temp += (90 - temp) * 2;
-            if (differentX < 0) temp *= -1;
+            if (differenceY > 0) temp += (90 - temp) * 2;
+            if (differenceX < 0) temp *= -1;
 
             return temp;
         }
