@@ -4,6 +4,7 @@ namespace Android.OS
 {
     public enum BuildVersionCodes
     {
+        JellyBean = 16,
         N = 24,
         P = 28,
     }

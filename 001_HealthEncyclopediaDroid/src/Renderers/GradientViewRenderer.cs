@@ -132,7 +132,7 @@ namespace HealthEncyclopedia.Droid.Renderers
         {
             // The Background setter exists only from API 16; older versions need the deprecated
             // call.
-            if ((int)Build.VERSION.SdkInt >= 16)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBean)
                 view.Background = drawable;
             else
                 view.SetBackgroundDrawable(drawable);
@@ -141,8 +141,7 @@ namespace HealthEncyclopedia.Droid.Renderers
         public static int AsDpToPx(this Context context, double dp)
         {
             // The cast truncates: 1 dp at density 1.5 gives 1.5, which becomes 1 px.
-            int result = (int)Android.Util.TypedValue.ApplyDimension(Android.Util.ComplexUnitType.Dip, (float)dp, context.Resources.DisplayMetrics);
-            return result;
+            return (int)Android.Util.TypedValue.ApplyDimension(Android.Util.ComplexUnitType.Dip, (float)dp, context.Resources.DisplayMetrics);
         }
 
     }
